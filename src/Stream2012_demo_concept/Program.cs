@@ -1,0 +1,13 @@
+namespace Stream2012_demo_concept
+{
+    public static class Program
+    {
+        public static void Main()
+        {
+            using (var game = new Game1())
+            {
+                game.Run();
+            }
+        }
+    }
+}
