@@ -67,6 +67,7 @@ namespace Tests
 
         protected override void Draw(GameTime gameTime)
         {
+            // Game1 draws with its own SpriteBatch; the one Render begins stays empty.
             Screen = Render(batch => base.Draw(gameTime));
         }
     }
