@@ -101,12 +101,12 @@ namespace BurningPlatform
             // scroll.
             if (_dragon.Location.X >= 405 && _position <= 2300)
             {
-                _dragon.Location = new Vector2((float)(_dragon.Location.X - (speed / 1.5F)), _dragon.Location.Y);
+                _dragon.Location = new Vector2(_dragon.Location.X - (speed / 1.5F), _dragon.Location.Y);
             }
 
             if (_player.Location.X <= 180)
             {
-                _player.Location = new Vector2((float)(_player.Location.X + speed), _player.Location.Y);
+                _player.Location = new Vector2(_player.Location.X + speed, _player.Location.Y);
             }
 
             // Once the scroll passes 4600, the hero runs at double speed until x exceeds 720. The
@@ -114,11 +114,11 @@ namespace BurningPlatform
             // the hero does.
             if (_position >= 4600 && _player.Location.X <= 720)
             {
-                _player.Location = new Vector2((float)(_player.Location.X + speed * 2.0F), _player.Location.Y);
+                _player.Location = new Vector2(_player.Location.X + speed * 2.0F, _player.Location.Y);
 
                 if (_player.Location.X >= 400)
                 {
-                    _dragon.Location = new Vector2((float)(_dragon.Location.X + speed * 4.0F), _dragon.Location.Y);
+                    _dragon.Location = new Vector2(_dragon.Location.X + speed * 4.0F, _dragon.Location.Y);
                 }
             }
         }
